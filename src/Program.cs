@@ -1,0 +1,8 @@
+namespace passwordManagerServer {
+  static class Program {
+    [System.STAThread]
+    static void Main () {
+      System.Windows.Forms.Application.Run (new Form1 ());
+    }
+  }
+}
