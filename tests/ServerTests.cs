@@ -37,7 +37,7 @@ namespace passwordManagerServer.Tests {
   public class ServerTests {
     [Xunit.Fact]
     public void ServesFilesUnderTheFolderAndAnswers404ForTheRest () {
-      string folder = ServerTests.NewFolder ();
+      string folder = NewFolder ();
       System.IO.Directory.CreateDirectory (System.IO.Path.Combine (folder, "sub dir"));
       byte[] content = { 0, 1, 2, 255 };
       System.IO.File.WriteAllBytes (System.IO.Path.Combine (folder, "sub dir", "b.bin"), content);
