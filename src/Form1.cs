@@ -5,7 +5,7 @@ namespace passwordManagerServer {
 
     public Form1 () {
       InitializeComponent ();
-      // Start stays disabled until the folder button has been clicked once.
+      // Start stays disabled until a folder has been chosen.
       StartButton1.Enabled = false;
       // _server is null when nothing was started or after a folder change.
       FormClosing += (object parameter, System.Windows.Forms.FormClosingEventArgs closeE) => {
@@ -32,7 +32,10 @@ namespace passwordManagerServer {
         this._server = null;
         statusTextBox1.Text += "Info: Stopping server to change folder!\n";
       }
-      this.folderBrowserDialog1.ShowDialog ();
+      if (this.folderBrowserDialog1.ShowDialog () != System.Windows.Forms.DialogResult.OK) {
+        this.StartButton1.Enabled = false;
+        return;
+      }
       this.StartButton1.Enabled = true;
       this.statusTextBox1.Text += "Info: Chose folder " + this.folderBrowserDialog1.SelectedPath + "\n";
     }
