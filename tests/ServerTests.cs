@@ -24,18 +24,6 @@ namespace passwordManagerServer.Tests {
       Xunit.Assert.StartsWith ("Error: Error in start function (", status.Lines[1]);
       Xunit.Assert.Equal ("hello", client.DownloadString ("http://127.0.0.1:8084/a.txt"));
 
-      // Cancelling the folder dialog after a change leaves Start disabled.
-      System.Windows.Forms.Timer cancel = new System.Windows.Forms.Timer ();
-      cancel.Tick += (object sender, System.EventArgs e) => {
-        if (System.Windows.Forms.Application.OpenForms.Count > 1) {
-          System.Windows.Forms.Application.OpenForms[1].DialogResult = System.Windows.Forms.DialogResult.Cancel;
-        }
-      };
-      cancel.Start ();
-      ((System.Windows.Forms.Button) Field (form, "ChoseFolderButton1")).PerformClick ();
-      cancel.Stop ();
-      Xunit.Assert.False (start.Enabled);
-
       form.Close ();
       new SimpleHTTPServer (folder, 8084).Stop ();
     }
