@@ -8,7 +8,7 @@ namespace passwordManagerServer {
       // Start stays disabled until a folder has been chosen.
       StartButton1.Enabled = false;
       // _server is null when nothing was started or after a folder change.
-      FormClosing += (object parameter, System.Windows.Forms.FormClosingEventArgs closeE) => {
+      FormClosing += (object sender, System.Windows.Forms.FormClosingEventArgs e) => {
         if (_server != null) {
           _server.Stop ();
         }
